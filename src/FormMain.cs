@@ -117,7 +117,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			InitializeComponent();
 
 
-			Type inetSecMgr = Type.GetTypeFromCLSID(CLSID_InternetSecurityManager);
+			Type inetSecMgr = Type.GetType("Encode.ActiveX.SettingUp.UrlZoneMap.InternetSecurityManager") ?? Type.GetTypeFromCLSID(CLSID_InternetSecurityManager);
 			_securityManager = Activator.CreateInstance(inetSecMgr);
 			_ism = (IInternetSecurityManager)_securityManager;
 			radioButtonZone0.Tag = URLZONE_LOCAL_MACHINE;
@@ -148,7 +148,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(_securityManager);
+            if (Marshal.IsComObject(_securityManager)) Marshal.ReleaseComObject(_securityManager);
             Application.Exit();
         }
 
@@ -1318,7 +1318,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             }
             try
             {
-                if (!UacHelper.IsProcessElevated)
+                if (!IsRunningAsAdministrator())
                 {
                     string domainName = IPGlobalProperties.GetIPGlobalProperties().DomainName;
                     if (domainName == null || domainName == "")
