@@ -34,6 +34,8 @@ namespace UrlZoneMap.Tests
 			mono_runtime_set_main_args(1, new string[] { Path.Combine(carpeta, "UrlZoneMap.exe") });
 			Environment.CurrentDirectory = carpeta;
 			Stubs = Path.GetFullPath(Path.Combine(carpeta, "../../../../../stubs"));
+			if (!Home.StartsWith("/tmp/UrlZoneMap.Tests/"))
+				throw new InvalidOperationException("Run the tests with tests/test.runsettings: they empty HOME.");
 			foreach (string dir in new string[] { Home, Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") })
 				if (Directory.Exists(dir)) Directory.Delete(dir, true);
 			Directory.CreateDirectory(Home);
