@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,16 +25,21 @@ namespace UrlZoneMap.Tests
 
 		private const string Ajustes = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\";
 
-		/// <summary>Runs the README's start command (stubs/start.sh) in a HOME of its own.</summary>
-		private static Process Iniciar(string home)
+		/// <summary>Runs the README's start command (stubs/start.sh) in a HOME of its own; salida gets what it prints.</summary>
+		private static Process Iniciar(string home, StringBuilder salida)
 		{
 			for (int i = 0; i < 40 && Ventanas().ContainsKey("Certificados Personales"); i++) Thread.Sleep(250);
 			if (Directory.Exists(home)) Directory.Delete(home, true);
 			Directory.CreateDirectory(home);
-			ProcessStartInfo inicio = new ProcessStartInfo(Path.Combine(Stubs, "start.sh")) { UseShellExecute = false };
+			ProcessStartInfo inicio = new ProcessStartInfo(Path.Combine(Stubs, "start.sh")) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			inicio.EnvironmentVariables["HOME"] = home;
 			inicio.EnvironmentVariables.Remove("MONO_REGISTRY_PATH");
-			return Process.Start(inicio);
+			Process programa = Process.Start(inicio);
+			programa.OutputDataReceived += (o, e) => { lock (salida) salida.AppendLine(e.Data); };
+			programa.ErrorDataReceived += (o, e) => { lock (salida) salida.AppendLine(e.Data); };
+			programa.BeginOutputReadLine();
+			programa.BeginErrorReadLine();
+			return programa;
 		}
 
 		/// <summary>The X windows on the display, by name: their size and place on the screen.</summary>
@@ -76,12 +82,14 @@ namespace UrlZoneMap.Tests
 		public void ArranquePreparaElEquipoYMuestraLosCertificados()
 		{
 			string home = Path.Combine(Home, "arranque");
-			using (Process programa = Iniciar(home))
+			StringBuilder salida = new StringBuilder();
+			using (Process programa = Iniciar(home, salida))
 			{
 				try
 				{
 					Dictionary<string, int[]> ventanas = EsperarArranque();
 
+					Assert.DoesNotContain("Exception", salida.ToString());
 					Assert.Contains("Portal Suscriptor - Firmaplex Config", ventanas.Keys);
 					Assert.Contains("Certificados Personales", ventanas.Keys);
 					Assert.Contains("0", ventanas.Keys);
@@ -106,7 +114,8 @@ namespace UrlZoneMap.Tests
 		[Fact]
 		public void SalirCierraElPrograma()
 		{
-			using (Process programa = Iniciar(Path.Combine(Home, "salir")))
+			StringBuilder salida = new StringBuilder();
+			using (Process programa = Iniciar(Path.Combine(Home, "salir"), salida))
 			{
 				try
 				{
@@ -115,6 +124,7 @@ namespace UrlZoneMap.Tests
 
 					Assert.True(programa.WaitForExit(15000));
 					Assert.Equal(0, programa.ExitCode);
+					Assert.DoesNotContain("Exception", salida.ToString());
 				}
 				finally
 				{
