@@ -25,12 +25,13 @@ namespace UrlZoneMap.Tests
 
 		private const string Ajustes = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\";
 
-		/// <summary>Runs the README's start command (stubs/start.sh) in a HOME of its own; salida gets what it prints.</summary>
-		private static Process Iniciar(string home, StringBuilder salida)
+		/// <summary>Runs the README's start command (stubs/start.sh) in a HOME of its own, with the certificate solicitud (of stubs/) as a pending request; salida gets what it prints.</summary>
+		private static Process Iniciar(string home, StringBuilder salida, string solicitud = null)
 		{
 			for (int i = 0; i < 40 && Ventanas().ContainsKey("Certificados Personales"); i++) Thread.Sleep(250);
 			if (Directory.Exists(home)) Directory.Delete(home, true);
-			Directory.CreateDirectory(home);
+			string solicitudes = Directory.CreateDirectory(Path.Combine(home, ".config/.mono/certs/Request")).FullName;
+			if (solicitud != null) File.Copy(Path.Combine(Stubs, solicitud), Path.Combine(solicitudes, solicitud));
 			ProcessStartInfo inicio = new ProcessStartInfo(Path.Combine(Stubs, "start.sh")) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
 			inicio.EnvironmentVariables["HOME"] = home;
 			inicio.EnvironmentVariables.Remove("MONO_REGISTRY_PATH");
@@ -59,6 +60,11 @@ namespace UrlZoneMap.Tests
 			for (int i = 0; i < 120 && !Ventanas().ContainsKey("Certificados Personales"); i++) Thread.Sleep(500);
 			Thread.Sleep(500);
 			return Ventanas();
+		}
+
+		private static void Pulsar(int x, int y)
+		{
+			Process.Start(new ProcessStartInfo("xdotool", "mousemove " + x + " " + y + " click 1") { UseShellExecute = false }).WaitForExit();
 		}
 
 		private static void Escribir(RegistryKey raiz, string clave, string nombre, object valor)
@@ -120,11 +126,31 @@ namespace UrlZoneMap.Tests
 				try
 				{
 					int[] salir = EsperarArranque()["Salir"];
-					Process.Start(new ProcessStartInfo("xdotool", "mousemove " + (salir[2] + salir[0] / 2) + " " + (salir[3] + salir[1] / 2) + " click 1") { UseShellExecute = false }).WaitForExit();
+					Pulsar(salir[2] + salir[0] / 2, salir[3] + salir[1] / 2);
 
 					Assert.True(programa.WaitForExit(15000));
 					Assert.Equal(0, programa.ExitCode);
 					Assert.DoesNotContain("Exception", salida.ToString());
+				}
+				finally
+				{
+					if (!programa.HasExited) programa.Kill();
+				}
+			}
+		}
+
+		[Fact]
+		public void UnClicEnLaCuentaAbreLosRequerimientosPendientes()
+		{
+			using (Process programa = Iniciar(Path.Combine(Home, "solicitudes"), new StringBuilder(), "intermedio.cer"))
+			{
+				try
+				{
+					int[] cuenta = EsperarArranque()["1"];
+					Pulsar(cuenta[2] + 3, cuenta[3] + cuenta[1] / 2);
+
+					for (int i = 0; i < 20 && !Ventanas().ContainsKey("Requerimientos Pendientes"); i++) Thread.Sleep(250);
+					Assert.Contains("Requerimientos Pendientes", Ventanas().Keys);
 				}
 				finally
 				{
