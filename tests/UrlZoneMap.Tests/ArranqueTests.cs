@@ -54,10 +54,10 @@ namespace UrlZoneMap.Tests
 			return ventanas;
 		}
 
-		/// <summary>Waits until the program, at the end of its start-up, has opened the certificates window.</summary>
-		private static Dictionary<string, int[]> EsperarArranque()
+		/// <summary>Waits until the program has opened the window named nombre; by default the certificates window, which it opens at the end of its start-up.</summary>
+		private static Dictionary<string, int[]> EsperarVentana(string nombre = "Certificados Personales")
 		{
-			for (int i = 0; i < 120 && !Ventanas().ContainsKey("Certificados Personales"); i++) Thread.Sleep(500);
+			for (int i = 0; i < 120 && !Ventanas().ContainsKey(nombre); i++) Thread.Sleep(500);
 			Thread.Sleep(500);
 			return Ventanas();
 		}
@@ -93,7 +93,7 @@ namespace UrlZoneMap.Tests
 			{
 				try
 				{
-					Dictionary<string, int[]> ventanas = EsperarArranque();
+					Dictionary<string, int[]> ventanas = EsperarVentana();
 
 					Assert.DoesNotContain("Exception", salida.ToString());
 					Assert.Contains("Portal Suscriptor - Firmaplex Config", ventanas.Keys);
@@ -125,7 +125,7 @@ namespace UrlZoneMap.Tests
 			{
 				try
 				{
-					int[] salir = EsperarArranque()["Salir"];
+					int[] salir = EsperarVentana()["Salir"];
 					Pulsar(salir[2] + salir[0] / 2, salir[3] + salir[1] / 2);
 
 					Assert.True(programa.WaitForExit(15000));
@@ -146,11 +146,10 @@ namespace UrlZoneMap.Tests
 			{
 				try
 				{
-					int[] cuenta = EsperarArranque()["1"];
+					int[] cuenta = EsperarVentana()["1"];
 					Pulsar(cuenta[2] + 3, cuenta[3] + cuenta[1] / 2);
 
-					for (int i = 0; i < 20 && !Ventanas().ContainsKey("Requerimientos Pendientes"); i++) Thread.Sleep(250);
-					Assert.Contains("Requerimientos Pendientes", Ventanas().Keys);
+					Assert.Contains("Requerimientos Pendientes", EsperarVentana("Requerimientos Pendientes").Keys);
 				}
 				finally
 				{
