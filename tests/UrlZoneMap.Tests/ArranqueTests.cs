@@ -46,11 +46,9 @@ namespace UrlZoneMap.Tests
 		/// <summary>The X windows on the display, by name: their size and place on the screen.</summary>
 		private static Dictionary<string, int[]> Ventanas()
 		{
-			Process xwininfo = Process.Start(new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true });
 			Dictionary<string, int[]> ventanas = new Dictionary<string, int[]>();
-			foreach (Match m in Regex.Matches(xwininfo.StandardOutput.ReadToEnd(), "\"(.*)\": \\(.*\\)\\s+(\\d+)x(\\d+)\\S+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
+			foreach (Match m in Regex.Matches(Ejecutar("xwininfo", "-root -tree"), "\"(.*)\": \\(.*\\)\\s+(\\d+)x(\\d+)\\S+\\s+\\+(-?\\d+)\\+(-?\\d+)"))
 				ventanas[m.Groups[1].Value] = new int[] { int.Parse(m.Groups[2].Value), int.Parse(m.Groups[3].Value), int.Parse(m.Groups[4].Value), int.Parse(m.Groups[5].Value) };
-			xwininfo.WaitForExit();
 			return ventanas;
 		}
 
@@ -64,7 +62,7 @@ namespace UrlZoneMap.Tests
 
 		private static void Pulsar(int x, int y)
 		{
-			Process.Start(new ProcessStartInfo("xdotool", "mousemove " + x + " " + y + " click 1") { UseShellExecute = false }).WaitForExit();
+			Ejecutar("xdotool", "mousemove " + x + " " + y + " click 1");
 		}
 
 		private static void Escribir(RegistryKey raiz, string clave, string nombre, object valor)

@@ -117,7 +117,7 @@ namespace UrlZoneMap.Tests
 			HttpListener sitio = new HttpListener();
 			sitio.Prefixes.Add(url.Replace("login.aspx", ""));
 			sitio.Start();
-			new Thread(() => { var c = sitio.GetContext(); c.Response.Close(); }).Start();
+			new Thread(() => { var c = sitio.GetContext(); c.Response.Close(); }) { IsBackground = true }.Start();
 			Assert.True(ventana.WebSiteIsAvailable(url));
 			sitio.Stop();
 		}

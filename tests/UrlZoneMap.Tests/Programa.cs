@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Encode.ActiveX.SettingUp.UrlZoneMap;
 using Xunit;
@@ -142,12 +143,23 @@ namespace UrlZoneMap.Tests
 			if (Directory.Exists(mono)) Directory.Delete(mono, true);
 		}
 
+		/// <summary>Runs a program of the machine's and returns what it printed; one that has not ended in 30 s is killed, and the test fails.</summary>
+		public static string Ejecutar(string programa, string argumentos)
+		{
+			using (Process proceso = Process.Start(new ProcessStartInfo(programa, argumentos) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
+			{
+				Task<string> salida = proceso.StandardOutput.ReadToEndAsync();
+				proceso.StandardError.ReadToEndAsync();
+				if (proceso.WaitForExit(30000)) return salida.Result;
+				proceso.Kill();
+				throw new TimeoutException(programa + " " + argumentos);
+			}
+		}
+
 		/// <summary>Puts the stand-in user certificate, with its key, in the personal store, as the CA's enrollment does.</summary>
 		public static X509Certificate2 CertificadoConClave()
 		{
-			Process certmgr = Process.Start(new ProcessStartInfo("certmgr", "-add -c -p prueba My " + Path.Combine(Stubs, "usuario.pfx")) { UseShellExecute = false, RedirectStandardOutput = true });
-			certmgr.StandardOutput.ReadToEnd();
-			certmgr.WaitForExit();
+			Ejecutar("certmgr", "-add -c -p prueba My " + Path.Combine(Stubs, "usuario.pfx"));
 			return new X509Certificate2(Path.Combine(Stubs, "usuario.pfx"), "prueba");
 		}
 
