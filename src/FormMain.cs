@@ -289,11 +289,11 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             {
                 if (WebSiteIsAvailable("http://acfd.firmaplex.example/login.aspx"))
                 {
-                    siteFuse = "http://acfd.firmaplex.example/login.aspx";
+                    siteFuse = "https://acfd.firmaplex.example/login.aspx";
                 }
                 else
                 {
-                    siteFuse = "http://ac2.firmaplex.example/login.aspx";
+                    siteFuse = "https://ac2.firmaplex.example/login.aspx";
                 }
             }        
             frmCarga.Cerrar();
@@ -335,13 +335,13 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             }
             else
             {
-                if (WebSiteIsAvailable("http://acfd.firmaplex.example/frmCertificados.aspx" + par))
+                if (WebSiteIsAvailable("http://acfd.firmaplex.example/frmCertificados.aspx"))
                 { 
-                    siteFuse = "http://acfd.firmaplex.example/frmCertificados.aspx";
+                    siteFuse = "https://acfd.firmaplex.example/frmCertificados.aspx";
                 }
                 else
                 {
-                    siteFuse = "http://ac2.firmaplex.example/Login.aspx";
+                    siteFuse = "https://ac2.firmaplex.example/Login.aspx";
                 }
             }
             frmCarga.Cerrar();
@@ -633,6 +633,9 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                         break;
                     case "Raiz":
                         store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+                        break;
+                    case "Otros":
+                        store = new X509Store(StoreName.AddressBook, StoreLocation.CurrentUser);
                         break;
                 }
                 try
@@ -1105,7 +1108,8 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         {
             X509Store store = new X509Store("My", StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
-            X509Certificate2 cert = X509Certificate2UI.SelectFromCollection(store.Certificates, "Seleccione el certificado para Verificar", "Seleccione el certificado para Verificar", X509SelectionFlag.SingleSelection)[0];
+            X509Certificate2Collection seleccion = X509Certificate2UI.SelectFromCollection(store.Certificates, "Seleccione el certificado para Verificar", "Seleccione el certificado para Verificar", X509SelectionFlag.SingleSelection);
+            X509Certificate2 cert = seleccion.Count > 0 ? seleccion[0] : null;
             store.Close();
             return cert;
         }
@@ -1239,6 +1243,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             //1° pasa certificado
             X509Certificate2 certificado = new X509Certificate2();
             certificado = GetCertificateForRenew();
+            if (certificado == null) return;
             string hashCert = certificado.Thumbprint;
 
 
@@ -1302,7 +1307,8 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         {
             X509Store store = new X509Store("My", StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
-            X509Certificate2 cert = X509Certificate2UI.SelectFromCollection(store.Certificates, "Seleccione el certificado para Renovar", "Seleccione el certificado para Renovar", X509SelectionFlag.SingleSelection)[0];
+            X509Certificate2Collection seleccion = X509Certificate2UI.SelectFromCollection(store.Certificates, "Seleccione el certificado para Renovar", "Seleccione el certificado para Renovar", X509SelectionFlag.SingleSelection);
+            X509Certificate2 cert = seleccion.Count > 0 ? seleccion[0] : null;
             store.Close();
             return cert;
         }
@@ -1483,7 +1489,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                     try
                     {
                         dbg.addLine("Exportando el certificado " + this.getCN(cert.Subject));
-                        string archivo = this.getCN(cert.Subject) + "-" + cert.FriendlyName + ".pfx";
+                        string archivo = this.getCN(cert.Subject) + "-" + cert.FriendlyName.Replace('/', '-') + ".pfx";
                         byte[] pfxArray = cert.Export(X509ContentType.Pfx, Password);
                         File.WriteAllBytes(di.FullName + "//" + archivo, pfxArray);
                         dbg.addLine("Certificado exportado.");
@@ -1511,7 +1517,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                     try
                     {
                         dbg.addLine("Exportando solicitudes pendientes " + this.getCN(cert.Subject));
-                        string archivo = "pkeys" + this.getCN(cert.Subject) + "-" + cert.FriendlyName + ".pfx";
+                        string archivo = "pkeys" + this.getCN(cert.Subject) + "-" + cert.FriendlyName.Replace('/', '-') + ".pfx";
                         byte[] pfxArray = cert.Export(X509ContentType.Pfx, Password);
                         File.WriteAllBytes(di.FullName + "//" + archivo, pfxArray);
                         dbg.addLine("Solicitud exportada.");

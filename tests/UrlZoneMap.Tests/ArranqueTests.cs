@@ -184,6 +184,19 @@ namespace UrlZoneMap.Tests
 		}
 
 		[Fact]
+		public void LosCertificadosDeOtrosVanAOtrasPersonas()
+		{
+			FormMain ventana = Ventana();
+			string otros = Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Certificados", "Otros")).FullName;
+			File.Copy(Path.Combine(Stubs, "intermedio.cer"), Path.Combine(otros, "intermedio.cer"), true);
+			SinCertificados();
+
+			Assert.Empty(Responder(() => Llamar(ventana, "instalarCertificados", "Otros"), f => f.Close()));
+			Assert.Equal(new[] { new X509Certificate2(Path.Combine(Stubs, "intermedio.cer")).Thumbprint }, Huellas("AddressBook"));
+			File.Delete(Path.Combine(otros, "intermedio.cer"));
+		}
+
+		[Fact]
 		public void PasoSeisMuestraElEquipoYAvisaSiFaltaLaLibreriaDeClaves()
 		{
 			const string Libreria = @"SOFTWARE\Classes\CLSID\{884e2049-217d-11da-b2a4-000e7bbb2b09}";

@@ -45,6 +45,9 @@ namespace UrlZoneMap.Tests
 			var vistas = Responder(() => Click(ventana, "cmdProbarClaves_Click"), Elegir("Usuario de Prueba", DialogResult.OK));
 
 			Assert.Equal("Certificado Verificado: El Certificado seleccionado es correcto.", vistas.Last());
+
+			vistas = Responder(() => Click(ventana, "cmdProbarClaves_Click"), f => f.DialogResult = DialogResult.Cancel);
+			Assert.StartsWith("Problemas con el certificado seleccionado: ", vistas.Last());
 		}
 
 		[Fact]

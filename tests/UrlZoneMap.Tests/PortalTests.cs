@@ -66,7 +66,7 @@ namespace UrlZoneMap.Tests
 			var vistas = Responder(() => Click(ventana, "cmdSolicitar_Click"), Elegir("Usuario de Prueba", DialogResult.Yes));
 
 			Assert.Equal(new[] { "Certificado Clase A: Si usted posee un Certificado Clase A haga click en SI.", "Seleccione el certificado para Verificar: Seleccione el certificado para Verificar" }, vistas);
-			Assert.Equal(new[] { "http://ac2.firmaplex.example/login.aspx" + Parametro("Usuario/'u',Clave/'p',Hash/'" + huella + "'") }, Abiertas());
+			Assert.Equal(new[] { "https://ac2.firmaplex.example/login.aspx" + Parametro("Usuario/'u',Clave/'p',Hash/'" + huella + "'") }, Abiertas());
 		}
 
 		[Fact]
@@ -89,7 +89,7 @@ namespace UrlZoneMap.Tests
 
 			Assert.Empty(Responder(() => Click(ventana, "cmdDescargar_Click"), f => f.DialogResult = DialogResult.No));
 
-			Assert.Equal(new[] { "http://ac2.firmaplex.example/Login.aspx" + Parametro("Usuario/'u',Clave/'p'") }, Abiertas());
+			Assert.Equal(new[] { "https://ac2.firmaplex.example/Login.aspx" + Parametro("Usuario/'u',Clave/'p'") }, Abiertas());
 			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is frmCertificado);
 		}
 
@@ -103,6 +103,9 @@ namespace UrlZoneMap.Tests
 
 			Assert.Equal(new[] { "Seleccione el certificado para Renovar: Seleccione el certificado para Renovar" }, vistas);
 			Assert.Equal(new[] { "http://ac2.firmaplex.example/login.aspx" + Parametro("hashCert/'" + huella + "'") }, Abiertas());
+
+			Assert.Equal(vistas, Responder(() => Click(ventana, "cmdRenovar_Click"), f => f.DialogResult = DialogResult.Cancel));
+			Assert.Empty(Abiertas());
 		}
 
 		[Fact]
