@@ -477,11 +477,12 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			string url;
             string urlsAdded = "";
             string urlsNotAdded = "";
+            StreamReader sr = null;
 
             try
             {
                 //parsing the file
-                StreamReader sr = new StreamReader(txtAddress.Text);
+                sr = new StreamReader(txtAddress.Text);
                 
                 while ((url = sr.ReadLine()) != null)
                   {
@@ -512,6 +513,10 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             {
                 MessageBox.Show(excep.Message);
             }                
+            finally
+            {
+                if (sr != null) sr.Close();
+            }
         }
 
         public bool SetHttpsIeZone(bool value, int ie_zone)
@@ -801,6 +806,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 
                     dt.Rows.Add(valores[0], valores[1]);
                 }
+                sr.Close();
 
                 cmbSin.DataSource = dt;
                 cmbSin.DisplayMember = "Nombre";
