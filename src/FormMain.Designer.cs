@@ -74,10 +74,10 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.txtAddress = new System.Windows.Forms.TextBox();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.radioButtonradioButtonZone4 = new System.Windows.Forms.RadioButton();
-			this.radioButtonradioButtonZone2 = new System.Windows.Forms.RadioButton();
-			this.radioButtonradioButtonZone3 = new System.Windows.Forms.RadioButton();
-			this.radioButtonradioButtonZone1 = new System.Windows.Forms.RadioButton();
+			this.radioButtonZone4 = new System.Windows.Forms.RadioButton();
+			this.radioButtonZone2 = new System.Windows.Forms.RadioButton();
+			this.radioButtonZone3 = new System.Windows.Forms.RadioButton();
+			this.radioButtonZone1 = new System.Windows.Forms.RadioButton();
 			this.radioButtonZone0 = new System.Windows.Forms.RadioButton();
 			this.btnClose = new System.Windows.Forms.Button();
 			this.btnAdd = new System.Windows.Forms.Button();
@@ -600,10 +600,10 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			// 
 			// groupBox2
 			// 
-			this.groupBox2.Controls.Add(this.radioButtonradioButtonZone4);
-			this.groupBox2.Controls.Add(this.radioButtonradioButtonZone2);
-			this.groupBox2.Controls.Add(this.radioButtonradioButtonZone3);
-			this.groupBox2.Controls.Add(this.radioButtonradioButtonZone1);
+			this.groupBox2.Controls.Add(this.radioButtonZone4);
+			this.groupBox2.Controls.Add(this.radioButtonZone2);
+			this.groupBox2.Controls.Add(this.radioButtonZone3);
+			this.groupBox2.Controls.Add(this.radioButtonZone1);
 			this.groupBox2.Controls.Add(this.radioButtonZone0);
 			this.groupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.groupBox2.Location = new System.Drawing.Point(30, 72);
@@ -613,43 +613,43 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			this.groupBox2.TabStop = false;
 			this.groupBox2.Text = "Zona:";
 			// 
-			// radioButtonradioButtonZone4
+			// radioButtonZone4
 			// 
-			this.radioButtonradioButtonZone4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.radioButtonradioButtonZone4.Location = new System.Drawing.Point(16, 112);
-			this.radioButtonradioButtonZone4.Name = "radioButtonradioButtonZone4";
-			this.radioButtonradioButtonZone4.Size = new System.Drawing.Size(104, 24);
-			this.radioButtonradioButtonZone4.TabIndex = 4;
-			this.radioButtonradioButtonZone4.Tag = "";
-			this.radioButtonradioButtonZone4.Text = "Restringida";
+			this.radioButtonZone4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.radioButtonZone4.Location = new System.Drawing.Point(16, 112);
+			this.radioButtonZone4.Name = "radioButtonZone4";
+			this.radioButtonZone4.Size = new System.Drawing.Size(104, 24);
+			this.radioButtonZone4.TabIndex = 4;
+			this.radioButtonZone4.Tag = "";
+			this.radioButtonZone4.Text = "Restringida";
 			// 
-			// radioButtonradioButtonZone2
+			// radioButtonZone2
 			// 
-			this.radioButtonradioButtonZone2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.radioButtonradioButtonZone2.Location = new System.Drawing.Point(16, 64);
-			this.radioButtonradioButtonZone2.Name = "radioButtonradioButtonZone2";
-			this.radioButtonradioButtonZone2.Size = new System.Drawing.Size(104, 24);
-			this.radioButtonradioButtonZone2.TabIndex = 3;
-			this.radioButtonradioButtonZone2.Text = "De confianza";
+			this.radioButtonZone2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.radioButtonZone2.Location = new System.Drawing.Point(16, 64);
+			this.radioButtonZone2.Name = "radioButtonZone2";
+			this.radioButtonZone2.Size = new System.Drawing.Size(104, 24);
+			this.radioButtonZone2.TabIndex = 3;
+			this.radioButtonZone2.Text = "De confianza";
 			// 
-			// radioButtonradioButtonZone3
+			// radioButtonZone3
 			// 
-			this.radioButtonradioButtonZone3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.radioButtonradioButtonZone3.Location = new System.Drawing.Point(16, 88);
-			this.radioButtonradioButtonZone3.Name = "radioButtonradioButtonZone3";
-			this.radioButtonradioButtonZone3.Size = new System.Drawing.Size(104, 24);
-			this.radioButtonradioButtonZone3.TabIndex = 2;
-			this.radioButtonradioButtonZone3.Tag = "";
-			this.radioButtonradioButtonZone3.Text = "Internet";
+			this.radioButtonZone3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.radioButtonZone3.Location = new System.Drawing.Point(16, 88);
+			this.radioButtonZone3.Name = "radioButtonZone3";
+			this.radioButtonZone3.Size = new System.Drawing.Size(104, 24);
+			this.radioButtonZone3.TabIndex = 2;
+			this.radioButtonZone3.Tag = "";
+			this.radioButtonZone3.Text = "Internet";
 			// 
-			// radioButtonradioButtonZone1
+			// radioButtonZone1
 			// 
-			this.radioButtonradioButtonZone1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.radioButtonradioButtonZone1.Location = new System.Drawing.Point(16, 40);
-			this.radioButtonradioButtonZone1.Name = "radioButtonradioButtonZone1";
-			this.radioButtonradioButtonZone1.Size = new System.Drawing.Size(104, 24);
-			this.radioButtonradioButtonZone1.TabIndex = 1;
-			this.radioButtonradioButtonZone1.Text = "Intranet";
+			this.radioButtonZone1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.radioButtonZone1.Location = new System.Drawing.Point(16, 40);
+			this.radioButtonZone1.Name = "radioButtonZone1";
+			this.radioButtonZone1.Size = new System.Drawing.Size(104, 24);
+			this.radioButtonZone1.TabIndex = 1;
+			this.radioButtonZone1.Text = "Intranet";
 			// 
 			// radioButtonZone0
 			// 

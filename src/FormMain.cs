@@ -87,10 +87,10 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.TextBox txtAddress;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.RadioButton radioButtonradioButtonZone4;
-		private System.Windows.Forms.RadioButton radioButtonradioButtonZone2;
-		private System.Windows.Forms.RadioButton radioButtonradioButtonZone3;
-		private System.Windows.Forms.RadioButton radioButtonradioButtonZone1;
+		private System.Windows.Forms.RadioButton radioButtonZone4;
+		private System.Windows.Forms.RadioButton radioButtonZone2;
+		private System.Windows.Forms.RadioButton radioButtonZone3;
+		private System.Windows.Forms.RadioButton radioButtonZone1;
 		private System.Windows.Forms.RadioButton radioButtonZone0;
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.Button btnAdd;
@@ -121,11 +121,11 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			_securityManager = Activator.CreateInstance(inetSecMgr);
 			_ism = (IInternetSecurityManager)_securityManager;
 			radioButtonZone0.Tag = URLZONE_LOCAL_MACHINE;
-			radioButtonradioButtonZone1.Tag = URLZONE_INTRANET;
-			radioButtonradioButtonZone2.Tag = URLZONE_TRUSTED;
-			radioButtonradioButtonZone3.Tag = URLZONE_INTERNET;
-			radioButtonradioButtonZone4.Tag = URLZONE_UNTRUSTED;
-			radioButtonradioButtonZone2.Checked =true;
+			radioButtonZone1.Tag = URLZONE_INTRANET;
+			radioButtonZone2.Tag = URLZONE_TRUSTED;
+			radioButtonZone3.Tag = URLZONE_INTERNET;
+			radioButtonZone4.Tag = URLZONE_UNTRUSTED;
+			radioButtonZone2.Checked =true;
 			txtAddress.Text = Path.GetDirectoryName(Application.ExecutablePath) + "\\urls.txt";
 
 
