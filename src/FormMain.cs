@@ -178,9 +178,9 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                     Application.Exit();
                 }
             }
-            catch (Exception sqlex)
+            catch (Exception ex)
             {
-                Console.WriteLine("Error: " + Convert.ToString(sqlex));
+                Console.WriteLine("Error: " + Convert.ToString(ex));
             }
             if (!CheckSecurity()) 
             {
@@ -369,7 +369,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 			X509Certificate2 certificado = GetCertificate();
 			try
 			{
-				byte[] signature2 = SignCertificate("Prueba", certificado);
+				SignCertificate("Prueba", certificado);
 				MessageBox.Show("El Certificado seleccionado es correcto.", "Certificado Verificado", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch(Exception excep)
@@ -663,7 +663,6 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 		private void checkEnroll() 
 		{
 			string verNumber;
-			bool CheckIfComObjExists;
 			bool xenroll = false;
 			string xenrollclsid = "{127698e4-e730-4e5c-a2b1-21490a70c8a1}";//Vista
 			string xenrs = "{43F8F289-7A20-11D0-8F06-00C04FC295E1}";   //2003
@@ -801,8 +800,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 
                 while ((line = sr.ReadLine()) != null)
                 {
-                    string[] valores = new string[2];
-                    valores = line.Split('=');
+                    string[] valores = line.Split('=');
 
                     dt.Rows.Add(valores[0], valores[1]);
                 }
@@ -1040,8 +1038,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
 
                 while ((line = sr.ReadLine()) != null)
                 {
-                    string[] valores = new string[2];
-                    valores = line.Split('=');
+                    string[] valores = line.Split('=');
 
                     dt.Rows.Add(valores[0], valores[1]);
                 }
@@ -1088,15 +1085,13 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
             try
             {
 
-                string version = string.Empty;
-                version = System.Windows.Forms.Application.ProductVersion;
+                string version = System.Windows.Forms.Application.ProductVersion;
                 this.Text ="Portal Suscriptor - Firmaplex Config v"+ version;
  
                 WSENCODE.Service wsEncode = new WSENCODE.Service();
 
                 wsEncode.Url = "http://acfd.firmaplex.example/webservicefd/service.asmx";      
                 string rtdo = wsEncode.ChequearVersionEC(version);          
-                string hostname = string.Empty;
                 if (rtdo != "OK") { MessageBox.Show("Usted posee una versión mas antigua de esta Aplicación, se ha detectado que la última versión disponible es la v" + rtdo + " , por favor descarguela de http://firmaplex.example/descargas/FirmaplexConfigFDSetup.msi", "Actualización Disponible"); }
 
             }
@@ -1133,13 +1128,13 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
              {
                  string subject = cert.Subject;
                  string[] valores = subject.Split(','); 
-                 string resutlado="";
+                 string resultado="";
                  foreach (string valor in valores)
                  {
-                     if (valor.Trim().StartsWith("CN")) resutlado = valor.Trim().Substring(3).ToString() + ' ' + cert.FriendlyName;
+                     if (valor.Trim().StartsWith("CN")) resultado = valor.Trim().Substring(3) + ' ' + cert.FriendlyName;
                  }
 
-                 dt.Rows.Add(cert.Thumbprint, resutlado);
+                 dt.Rows.Add(cert.Thumbprint, resultado);
              }
 
              dt.Rows.Add("A", "Solicitud Clase A");
@@ -1192,11 +1187,8 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         private string Encriptar(string mensaje, X509Certificate2 certificado)
         {
             byte[] data = System.Text.Encoding.Unicode.GetBytes(mensaje);
-            RSACryptoServiceProvider alg = new RSACryptoServiceProvider();
-
-            // Set Key from certificatge (Public Key)
-            X509Certificate2 cert = certificado;
-            alg = (RSACryptoServiceProvider)cert.PublicKey.Key;
+            // Set Key from certificate (Public Key)
+            RSACryptoServiceProvider alg = (RSACryptoServiceProvider)certificado.PublicKey.Key;
 
             return Convert.ToBase64String(alg.Encrypt(data, false));
         }
@@ -1210,8 +1202,7 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         private byte[] SignCertificate(string text, X509Certificate2 cert)
         {
             // Grab the Private Key for the certificate we are using to sign this file.
-            RSACryptoServiceProvider alg = null;
-            alg = (RSACryptoServiceProvider)cert.PrivateKey;
+            RSACryptoServiceProvider alg = (RSACryptoServiceProvider)cert.PrivateKey;
 
             if (alg == null)
             {
@@ -1247,18 +1238,16 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         private void cmdRenovar_Click(object sender, EventArgs e)
         {
             //1° pasa certificado
-            X509Certificate2 certificado = new X509Certificate2();
-            certificado = GetCertificateForRenew();
+            X509Certificate2 certificado = GetCertificateForRenew();
             if (certificado == null) return;
             string hashCert = certificado.Thumbprint;
 
 
-            byte[] signedBytes;
             try
             {
 
                 // Then sign it with the Private Key
-                signedBytes = SignCertificate("Prueba1", certificado);
+                SignCertificate("Prueba1", certificado);
             }
             catch (Exception excep)
             {
