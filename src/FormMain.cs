@@ -523,9 +523,9 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         {
             try
             {
-                RegistryKey lmkey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\Zones\\" + ie_zone, true);
+                RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\Zones\\" + ie_zone, true);
                                 
-                int flags_int = (int)lmkey.GetValue("Flags");
+                int flags_int = (int)key.GetValue("Flags");
 
                 string flags_bin = Convert.ToString(flags_int, 2);
                 char[] flags = flags_bin.ToCharArray();
@@ -544,9 +544,9 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                
                 int final = Convert.ToInt32(st, 2);
                
-                lmkey.SetValue("Flags", final, RegistryValueKind.DWord);
-                lmkey.Flush();
-                lmkey.Close();
+                key.SetValue("Flags", final, RegistryValueKind.DWord);
+                key.Flush();
+                key.Close();
                 textBoxInfo.Text = textBoxInfo.Text + "\r\nHTTPS desmarcado satisfactoriamente\r\n";
                 return true;
             }
@@ -561,60 +561,60 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
         {
             try
             {
-                RegistryKey lmkey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\Zones\\" + ie_zone, true);
+                RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\Zones\\" + ie_zone, true);
 
-                lmkey.SetValue("1001", 0, RegistryValueKind.DWord);
+                key.SetValue("1001", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1004", 0, RegistryValueKind.DWord);
+                key.SetValue("1004", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1200", 0, RegistryValueKind.DWord);
+                key.SetValue("1200", 0, RegistryValueKind.DWord);
 
                 //(*) Initialize and script ActiveX controls not marked as safe (Inicializar y ejecutar scripts de controles ActiveX no marcados como seguros)
-                lmkey.SetValue("1201", 0, RegistryValueKind.DWord);
+                key.SetValue("1201", 0, RegistryValueKind.DWord);
 
                 //(*) Active scripting (JavaScript)
-                lmkey.SetValue("1400", 0, RegistryValueKind.DWord);
+                key.SetValue("1400", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1402", 0, RegistryValueKind.DWord);
+                key.SetValue("1402", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1405", 0, RegistryValueKind.DWord);
+                key.SetValue("1405", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1803", 0, RegistryValueKind.DWord);
+                key.SetValue("1803", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1809", 3, RegistryValueKind.DWord);
+                key.SetValue("1809", 3, RegistryValueKind.DWord);
 
-                lmkey.SetValue("1C00", 196608, RegistryValueKind.DWord);
+                key.SetValue("1C00", 196608, RegistryValueKind.DWord);
 
-                lmkey.SetValue("2200", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("2201", 0, RegistryValueKind.DWord);
+                key.SetValue("2200", 0, RegistryValueKind.DWord);
+                key.SetValue("2201", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("2001", 0, RegistryValueKind.DWord);
+                key.SetValue("2001", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("140A", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("1812", 0, RegistryValueKind.DWord);
+                key.SetValue("140A", 0, RegistryValueKind.DWord);
+                key.SetValue("1812", 0, RegistryValueKind.DWord);
 
-                lmkey.SetValue("2108", 3, RegistryValueKind.DWord);
+                key.SetValue("2108", 3, RegistryValueKind.DWord);
 
-                lmkey.SetValue("2302", 3, RegistryValueKind.DWord);
+                key.SetValue("2302", 3, RegistryValueKind.DWord);
 
-                lmkey.SetValue("2500", 3, RegistryValueKind.DWord);
-                lmkey.SetValue("2701", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("2702", 3, RegistryValueKind.DWord);
-                lmkey.SetValue("2703", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("2704", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("2707", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("270B", 0, RegistryValueKind.DWord);
-                lmkey.SetValue("270C", 3, RegistryValueKind.DWord);
-                lmkey.SetValue("270D", 0, RegistryValueKind.DWord);
+                key.SetValue("2500", 3, RegistryValueKind.DWord);
+                key.SetValue("2701", 0, RegistryValueKind.DWord);
+                key.SetValue("2702", 3, RegistryValueKind.DWord);
+                key.SetValue("2703", 0, RegistryValueKind.DWord);
+                key.SetValue("2704", 0, RegistryValueKind.DWord);
+                key.SetValue("2707", 0, RegistryValueKind.DWord);
+                key.SetValue("270B", 0, RegistryValueKind.DWord);
+                key.SetValue("270C", 3, RegistryValueKind.DWord);
+                key.SetValue("270D", 0, RegistryValueKind.DWord);
 
-                lmkey.Flush();
-                lmkey.Close();
+                key.Flush();
+                key.Close();
 
-                lmkey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", true);
-                lmkey.SetValue("SyncMode5", 3, RegistryValueKind.DWord);
+                key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Internet Settings\\", true);
+                key.SetValue("SyncMode5", 3, RegistryValueKind.DWord);
 
-                lmkey.Flush();
-                lmkey.Close();
+                key.Flush();
+                key.Close();
                 return true;
             }
             catch (Exception)
