@@ -506,7 +506,6 @@ namespace Encode.ActiveX.SettingUp.UrlZoneMap
                 runScript();
 
                 textBoxInfo.Text = textBoxInfo.Text + "\r\nUrls agregadas satisfactoriamente: \r\n" + urlsAdded + "\r\n\r\nUrls que no pudieron ser agregadas: \r\n" + urlsNotAdded;
-                sr.Close();
 
             }
             catch (Exception excep)
